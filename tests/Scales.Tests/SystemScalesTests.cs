@@ -30,10 +30,11 @@ namespace Scales.Tests
                 expected.Add((string)presets[i], presets[i + 1]);
             }
             Assert.Equal(expected, node.Parameters);
+            string[] editableNames = editable.Split(' ');
             foreach (string name in SerialParameters)
             {
                 object enableEdit = systemType.GetProperty(name + "EnableEdit").GetValue(system);
-                Assert.Equal(Array.IndexOf(editable.Split(' '), name) >= 0, enableEdit);
+                Assert.Equal(Array.IndexOf(editableNames, name) >= 0, enableEdit);
             }
         }
     }

@@ -2,8 +2,6 @@ using IPETRONIK.IPEmotion.Acquisition.MalApi;
 
 namespace Scales
 {
-	#region system_scales
-
 	public class SystemScales: IMalNodeExtension
     {
         private IMalNode malNode;
@@ -66,8 +64,6 @@ namespace Scales
             }
         }
     }
-    #endregion system_scales
-    #region kern
 
     public class SystemKern : SystemScales
     {
@@ -108,8 +104,6 @@ namespace Scales
             }
         }      
     }
-    #endregion kern
-    #region mettler_toledo
 
     public class SystemMettlerToledo : SystemScales
     {
@@ -118,8 +112,6 @@ namespace Scales
             base.InitAfterUserCreate();
         }
     }
-    #endregion mettler_toledo
-    #region sartorius
 
     public class SystemSartorius : SystemScales
     {
@@ -160,8 +152,6 @@ namespace Scales
             }
         }
     }
-    #endregion sartorius
-    #region sartorius_la
 
     public class SystemSartoriusLA : SystemScales
     {
@@ -174,8 +164,6 @@ namespace Scales
             base.InitAfterUserCreate();
         }        
     }
-    #endregion sartorius_la
-    #region precisa
 
     public class SystemPrecisa : SystemScales
     {
@@ -216,5 +204,4 @@ namespace Scales
             }
         }
     }
-    #endregion precisa
 }
